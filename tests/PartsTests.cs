@@ -4,13 +4,8 @@ using Prime31;
 using UnityEngine;
 using Xunit;
 
-public class PartsTests
+public class PartsTests : Menu
 {
-	public PartsTests()
-	{
-		Host.Reset();
-	}
-
 	[Fact]
 	public void DecalSystemGetsTheProjectsRenderers()
 	{

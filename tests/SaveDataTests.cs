@@ -5,14 +5,8 @@ using Xunit;
 // The engine stand-in is static: the tests run one at a time, each from an empty scene.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-public class SaveDataTests
+public class SaveDataTests : Menu
 {
-	public SaveDataTests()
-	{
-		Host.Reset();
-		BribeviaAdsManager.Instance.calls.Clear();
-	}
-
 	static void startConfig()
 	{
 		new GameObject("GSConfig").AddComponent<GSConfig>().gameObject.SendMessage("Start");
@@ -50,7 +44,7 @@ public class SaveDataTests
 	static string[] achievements()
 	{
 		GSConfig.checkAchievments();
-		return BribeviaAdsManager.Instance.calls.Select(c => c.Replace("UnlockAchievement ", "")).ToArray();
+		return calls.Select(c => c.Replace("UnlockAchievement ", "")).ToArray();
 	}
 
 	[Fact]
