@@ -81,7 +81,7 @@ public class MenuTests : Menu
 	public void AnUnlockedLevelOpensTheShowroomThenTheAd()
 	{
 		MenuPage m = open();
-		click("menuracebtn", "level3");
+		click("menuracebtn", "level2");
 		Assert.Equal(0, Globalvar.levelno);
 		Assert.True(shown(m.lvltitle));
 		Assert.True(MenuScene.Click("level1"));
@@ -107,13 +107,27 @@ public class MenuTests : Menu
 		Assert.Equal("SUNBEAM HORIZON 2CV", m.CarNameTxt.text);
 		Assert.Equal("$35000", m.CarPriceTxt.text);
 		Assert.Equal("BUY BTTN", m.ugbuybtn.texture.name);
+		Assert.Equal("details2", m.ugcardetails.texture.name);
 		Assert.False(m.ugallcars[0].activeSelf);
 		Assert.Equal(2, GameObject.Find("DarknessSmoke").particleEmitter.emitted);
 		click("ugleftarow");
 		Assert.Equal("VANDEN PLUS 1200", m.CarNameTxt.text);
 		Assert.Equal("", m.CarPriceTxt.text);
 		Assert.Equal("play", m.ugbuybtn.texture.name);
+		Assert.Equal("details1", m.ugcardetails.texture.name);
 		Assert.True(m.ugallcars[0].activeSelf);
+	}
+
+	[Fact]
+	public void BrowsingStopsAtTheLastCar()
+	{
+		MenuPage m = open();
+		click("menuracebtn", "level1");
+		for (int i = 0; i < 8; i++)
+			click("ugrightbtn");
+		Assert.Equal("SPEED BLAZER", m.CarNameTxt.text);
+		Assert.Equal("details8", m.ugcardetails.texture.name);
+		Assert.True(m.ugallcars[7].activeSelf);
 	}
 
 	[Fact]
@@ -155,6 +169,36 @@ public class MenuTests : Menu
 		Assert.True(shown(m.lvltitle));
 		click("level1");
 		Assert.True(shown(m.ugtitle));
+	}
+
+	[Fact]
+	public void StoreOpensFromTheShowroomAndGoesBack()
+	{
+		MenuPage m = open();
+		click("menuracebtn", "level1", "ugstorebtn");
+		Assert.True(shown(m.stortitle) && shown(m.propak));
+		Assert.False(shown(m.ugtitle) || m.CarNameTxt.gameObject.activeSelf);
+		click("storfreecoinsbtn");
+		Assert.True(shown(m.likebg));
+		Assert.False(shown(m.propak));
+		click("storbuycoinsbtn");
+		Assert.True(shown(m.propak));
+		Assert.False(shown(m.likebg));
+		click("storbakbtn");
+		Assert.True(shown(m.ugtitle));
+		Assert.False(shown(m.stortitle));
+	}
+
+	[Fact]
+	public void SignInIsHeardWhileTheSceneRuns()
+	{
+		open();
+		Prime31.GPGManager.reportAuthenticationSucceeded("player");
+		Assert.True(GSConfig.isSignG);
+		GSConfig.isSignG = false;
+		Application.LoadLevel("loading");
+		Prime31.GPGManager.reportAuthenticationSucceeded("player");
+		Assert.False(GSConfig.isSignG);
 	}
 
 	[Fact]

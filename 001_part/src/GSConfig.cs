@@ -103,8 +103,13 @@ public class GSConfig : MonoBehaviour
 	private void Update () 
 	{
 	}
+	private void OnEnable()
+	{
+		Prime31.GPGManager.authenticationSucceededEvent += authenticationSucceededEvent;
+	}
 	private void OnDisable()
 	{
+		Prime31.GPGManager.authenticationSucceededEvent -= authenticationSucceededEvent;
 	}
 	
 	private void  authenticationSucceededEvent( string param  )

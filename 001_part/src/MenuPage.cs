@@ -252,10 +252,9 @@ public class MenuPage : MonoBehaviour
 				{
 				if(lvlunlocks[i].GetScreenRect().Contains(position))
 				{
-				// Every index up to UnlockedLevelNum is accepted. ManageLevelButtons activates
-				// only i < UnlockedLevelNum, so the extra index applies to a button that is
-				// inactive.
-				if(UnlockedLevelNum>=i)
+				// Only the unlocked levels are accepted: i < UnlockedLevelNum, the same buttons
+				// that ManageLevelButtons activates.
+				if(UnlockedLevelNum > i)
 				{
 				// Levels are 1-based: button i loads level i+1, whose scene name is built as
 				// "lvl<n>_Vallavex".
@@ -403,6 +402,11 @@ public class MenuPage : MonoBehaviour
 				
 				if(ugstorebtn.GetScreenRect().Contains(position))
 				{
+						upgradeout();
+						buycoinsin();
+						
+						Audio_src.clip = PageChange_sound;
+						Audio_src.Play();
 				}
 				
 			}
@@ -545,9 +549,7 @@ public class MenuPage : MonoBehaviour
 	}
 	CarNameTxt.text = carnames[carcount-1];
 		CarNameTxt.gameObject.SetActive (true);
-	// carDetails is indexed by carcount, while prevcar uses carcount-2. The two paths use
-	// different offsets into this array.
-	ugcardetails.gameObject.guiTexture.texture = carDetails[carcount];
+	ugcardetails.gameObject.guiTexture.texture = carDetails[carcount-1];
 	}
 	
 	void prevcar()
