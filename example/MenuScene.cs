@@ -30,8 +30,9 @@ public static class MenuScene
 		foreach (FieldInfo field in typeof(MenuPage).GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
 		{
 			if (pages.Contains(field.Name)) continue;
-			// A field goes under the page its name starts with; the store's packs and free-coin
-			// buttons have no prefix, nor have the objects that stand beside the pages.
+			// A field goes under the page its name starts with. The store's packs and free-coin
+			// buttons have no prefix, the showroom's texts neither; other objects stand beside
+			// the pages.
 			int p = Array.FindIndex(prefixes, prefix => field.Name.StartsWith(prefix));
 			Transform parent = p >= 0 ? page[pages[p]] : field.FieldType == typeof(GUITexture) ? page["store"] : root.transform;
 			if (field.FieldType == typeof(GUITexture)) field.SetValue(menuPage, texture(field.Name, parent));
