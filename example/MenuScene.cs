@@ -117,7 +117,7 @@ public static class MenuScene
 		Input.mouseDown = true;
 		Send("Update");
 		foreach (GUITexture under in visible(false).Where(t => t.GetScreenRect().Contains(Input.mousePosition)))
-			if (Host.objects.Contains(under.gameObject)) under.gameObject.SendMessage("OnMouseDown");
+			under.gameObject.SendMessage("OnMouseDown");
 		Input.mouseDown = false;
 		return true;
 	}
