@@ -8,8 +8,6 @@ using Xunit;
 /// </summary>
 public class Menu
 {
-	public static MenuPage page;
-
 	public Menu()
 	{
 		Host.Reset();
@@ -29,7 +27,7 @@ public class Menu
 			if (saved[i + 1] is int) PlayerPrefs.SetInt((string)saved[i], (int)saved[i + 1]);
 			else PlayerPrefs.SetString((string)saved[i], (string)saved[i + 1]);
 		}
-		page = MenuScene.Build();
+		MenuPage page = MenuScene.Build();
 		MenuScene.Start();
 		Host.Advance(3);
 		return page;
