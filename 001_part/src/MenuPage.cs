@@ -538,9 +538,8 @@ public class MenuPage : MonoBehaviour
 	print(carcount+" next  is car buyed "+PlayerPrefs.GetString(GameEnums.unlokallcars[carcount-1]));
 	if(PlayerPrefs.GetString(GameEnums.unlokallcars[carcount-1])=="true")
 	{
-		// Owned cars get "a" in the price text. prevcar uses an empty string in the same
-		// situation.
-		CarPriceTxt.text = "a";
+		// Owned cars get an empty price text, as in prevcar.
+		CarPriceTxt.text = string.Empty;
 	}
 	else
 	{
@@ -895,7 +894,7 @@ public class MenuPage : MonoBehaviour
 		
 		void upgradein()
 		{
-				CarNameTxt.text = carnames[0];
+				CarNameTxt.text = carnames[carcount-1];
 		CarNameTxt.gameObject.SetActive (true);
 		
 		lvlselectactive = false;
@@ -955,9 +954,9 @@ public class MenuPage : MonoBehaviour
 		iTween.FadeTo(ugleftarow.gameObject,	iTween.Hash("alpha", 0.5f, "time", .8f, "delay",  0.8f,"easetype", "easeInOutBounce"));
 	}
 	
-	// At 7 the arrow is dimmed, matching nextcar's dimming at carcount 7. The right button still
-	// works at 7, because the guard is carcount < 8.
-	if(carcount == 7)
+	// Car 8 has no car to its right, so the right arrow is dimmed, as nextcar leaves it on
+	// reaching car 8.
+	if(carcount == 8)
 					{
 					iTween.FadeTo(ugrightbtn.gameObject,	iTween.Hash("alpha", 0.2f, "time", .8f, "delay",  0.8f,"easetype", "easeInOutBounce"));
 					}
