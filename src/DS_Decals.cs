@@ -12,6 +12,6 @@ public class DS_Decals : Decals {
 	{
 		//If the number of decals per mesh is limited the Editorserver tells the DecalSystem Manager to attach a new DecalSystem Renderer.
 		//Change this if you want to use one of your own derived DecalSystem Renderer components for example.
-		return (DecalsMeshRenderer)a_GameObject.AddComponent<DS_DecalsMeshRenderer>();
+		return a_GameObject.AddComponent<DS_DecalsMeshRenderer>();
 	}	
 }

@@ -12,6 +12,6 @@ public class DS_SkinnedDecals : SkinnedDecals {
 	{
 		//If the number of decals per mesh is limited the Editorserver tells the DecalSystem Manager to attach a new SkinnedDecalsMeshRenderer
 		//Change this if you want to use one of your own derived DecalSystem Renderer components for example.
-		return (SkinnedDecalsMeshRenderer)a_GameObject.AddComponent<DS_SkinnedDecalsMeshRenderer>();		
+		return a_GameObject.AddComponent<DS_SkinnedDecalsMeshRenderer>();		
 	}
 }

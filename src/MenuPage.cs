@@ -1,7 +1,3 @@
-using System;
-using System.Security;
-using System.Text;
-using System.Xml.Schema;
 using UnityEngine;
 
 public class MenuPage : MonoBehaviour 
@@ -105,13 +101,13 @@ public class MenuPage : MonoBehaviour
 		// Starts the background vehicle loop. truck1go and taxi1go schedule each other
 		// indefinitely, every 2 s and 15 s.
 		truck1go();
-		menutextures = menu.transform.GetComponentsInChildren<GUITexture>() as GUITexture[];
-		lvltextures = lvlselection.transform.GetComponentsInChildren<GUITexture>() as GUITexture[];
-		setingtextures = settings.transform.GetComponentsInChildren<GUITexture>() as GUITexture[];
-		abouttextures = about.transform.GetComponentsInChildren<GUITexture>() as GUITexture[];
-		upgradetextures = upgrade.transform.GetComponentsInChildren<GUITexture>() as GUITexture[];
-		storetextures = store.transform.GetComponentsInChildren<GUITexture>() as GUITexture[];
-		allscreens = transform.GetComponentsInChildren<GUITexture>() as GUITexture[];
+		menutextures = menu.transform.GetComponentsInChildren<GUITexture>();
+		lvltextures = lvlselection.transform.GetComponentsInChildren<GUITexture>();
+		setingtextures = settings.transform.GetComponentsInChildren<GUITexture>();
+		abouttextures = about.transform.GetComponentsInChildren<GUITexture>();
+		upgradetextures = upgrade.transform.GetComponentsInChildren<GUITexture>();
+		storetextures = store.transform.GetComponentsInChildren<GUITexture>();
+		allscreens = transform.GetComponentsInChildren<GUITexture>();
 		ugbg.SetActive(false);
 		ugbox.SetActive(false);
 	
@@ -482,9 +478,9 @@ public class MenuPage : MonoBehaviour
 	void menuout()
 	{
 	menuactive = false;
-	iTween.FadeTo(menutitle.gameObject,	iTween.Hash("alpha", -0f, "time", .5f, "delay",  0f,"easetype", "easeInOutBounce"));
-	iTween.FadeTo(menulines.gameObject,	iTween.Hash("alpha", -0f, "time", .5f, "delay",  0f,"easetype", "easeInOutBounce"));
-	iTween.FadeTo(menuracebtn.gameObject,	iTween.Hash("alpha", -0f, "time", .5f, "delay",  0f,"easetype", "easeOutExpo"));
+	iTween.FadeTo(menutitle.gameObject,	iTween.Hash("alpha", 0f, "time", .5f, "delay",  0f,"easetype", "easeInOutBounce"));
+	iTween.FadeTo(menulines.gameObject,	iTween.Hash("alpha", 0f, "time", .5f, "delay",  0f,"easetype", "easeInOutBounce"));
+	iTween.FadeTo(menuracebtn.gameObject,	iTween.Hash("alpha", 0f, "time", .5f, "delay",  0f,"easetype", "easeOutExpo"));
 
 	}
 	
